@@ -1,13 +1,17 @@
 using BepInEx;
-using BepInEx.Configuration;
+using BepInEx.Logging;
 using HarmonyLib;
 using OtherLoader;
 using System.Reflection;
 
 namespace BRAMETIA.SW_MP9Pro_Series
 {
+    [BepInPlugin("BRAMETIA.SW_MP9Pro_Series", "SW_MP9Pro_Series", "1.0.0")]
     public partial class SW_MP9Pro_SeriesPlugin : BaseUnityPlugin
     {
+        private static readonly string BasePath;
+        internal new static ManualLogSource Logger;
+
         /// <summary>
         /// Resolved once from this assembly's own file location, so the asset folder is wherever
         /// the plugin DLL is installed, independent of the game's working directory.

@@ -13,6 +13,8 @@ namespace TalsaRa.SW_MP9Pro_Series;
 [BepInDependency("Cat.Sodalite")]
 public partial class SW_MP9Pro_SeriesPlugin : BaseUnityPlugin
 {
+	private static readonly string BasePath;
+	internal new static BepInEx.Logging.ManualLogSource Logger;
 
 	private void Awake()
 	{
