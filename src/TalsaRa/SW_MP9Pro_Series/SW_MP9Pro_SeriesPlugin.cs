@@ -25,7 +25,7 @@ public partial class SW_MP9Pro_SeriesPlugin : BaseUnityPlugin
 	private void LoadAssets()
 	{
 		// Patches are applied before the content is registered and preloaded.
-		Harmony.CreateAndPatchAll(global::System.Reflection.Assembly.GetExecutingAssembly(), "TalsaRa.SW_MP9Pro_Series");
+		Harmony.CreateAndPatchAll(Assembly.GetExecutingAssembly(), "TalsaRa.SW_MP9Pro_Series");
 
 		// Registers this plugin's folder with OtherLoader under the plugin's own GUID.
 		OtherLoader.OtherLoader.RegisterDirectLoad(BasePath, "TalsaRa.SW_MP9Pro_Series", "", "", "mp9","");
